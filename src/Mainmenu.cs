@@ -21,10 +21,12 @@ public class Mainmenu : MonoBehaviour {
     {
         quitpanel.SetActive(false);
         Time.timeScale = 1;
+        AudioListener.volume = 1;
       gameoneadd.SetActive(true);
     }
     public void onrateus()
     {
+        Application.OpenURL("https://play.google.com/store/apps/details?id=" + Application.identifier);
     }
     public void gametourest()
     {
@@ -69,8 +71,7 @@ public class Mainmenu : MonoBehaviour {
             // Pausing stops physics and time-scaled animation; the menu UI must use unscaled time
             // to stay responsive.
             Time.timeScale = 0;
-            // Global mute; the close branch restores it to 1, but onno does not, so closing with
-            // the button leaves audio muted.
+            // Global mute; the close branch and onno restore it to 1.
             AudioListener.volume = 0;
         }
         else if (Input.GetKeyDown(KeyCode.Escape) && quitpanel.activeSelf == true)
