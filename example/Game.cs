@@ -101,7 +101,7 @@ public class Game
         }
         if (scene == "LevelsMenu")
         {
-            var open = Enumerable.Range(0, 19).Where(i => !locks[i].activeSelf).Select(i => i + 2);
+            var open = Enumerable.Range(0, locks.Length).Where(i => !locks[i].activeSelf).Select(i => i + 2);
             return "level select: open levels " + string.Join(" ", open.Prepend(1))
                 + ", unlock-all button " + Shown(purchaseButton);
         }
